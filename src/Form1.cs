@@ -634,11 +634,11 @@ namespace ps3xportGUI
         /// A content directory passes only if it has no files at its top level and its only
         /// subdirectories are named exactly dev_hdd0 or dev_flash2, case-sensitive. An empty
         /// directory passes. An empty string also passes, because it means no content directory,
-        /// which is sent as "-".
+        /// which is sent as "-". A path that does not exist passes too, and the tool reports it.
         /// </summary>
         private Boolean isValidContentDir(String path)
         {
-            if (path.Length == 0)
+            if (path.Length == 0 || !Directory.Exists(path))
             {
                 return true;
             }
@@ -937,6 +937,9 @@ namespace ps3xportGUI
             // Without EnableRaisingEvents, Exited is never raised and the form would stay in the
             // in-progress state.
             pr.EnableRaisingEvents = true;
+            // The process events are raised on the form's thread, which owns the controls that
+            // cmd_Exited updates and the result window it shows.
+            pr.SynchronizingObject = this;
             pr.Exited += cmd_Exited;
             ThreadStart ths = new ThreadStart(() => DoWork(pr)); ;
             this.th = new Thread(ths);
@@ -997,6 +1000,12 @@ namespace ps3xportGUI
         /// </summary>
         private void cmd_Exited(object sender, EventArgs e)
         {
+            // Exited can come before the last lines of output: the worker thread ends once both
+            // streams are read to the end, and their events need this thread until then.
+            while (!th.Join(10))
+            {
+                Application.DoEvents();
+            }
             ResourceManager res = new ResourceManager(typeof(Form1));
             inProgress = false;
             buttonStart.Text = res.GetString("buttonStart.Text");

@@ -1,5 +1,8 @@
 using System;
+using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using NUnit.Framework;
 
@@ -19,10 +22,15 @@ namespace ps3xportGUI.Tests
             "radioButtonDeleteBackupFile", "radioButtonDeleteBackupPath", "radioButtonDeleteCopyProtectedBackupFile" };
 
         private Form1 form;
+        private String dir;
+        private List<String> captions;
+        private String[] result;
 
         [SetUp]
         public void OpenWindow()
         {
+            dir = Path.Combine(Path.GetTempPath(), "ps3xportGUI test " + Guid.NewGuid());
+            Directory.CreateDirectory(dir);
             form = new Form1();
             form.Show();
         }
@@ -31,11 +39,89 @@ namespace ps3xportGUI.Tests
         public void CloseWindow()
         {
             form.Dispose();
+            Directory.Delete(dir, true);
+        }
+
+        private static T Find<T>(Control parent, String name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true).Single();
         }
 
         private T Find<T>(String name) where T : Control
         {
-            return (T)form.Controls.Find(name, true).Single();
+            return Find<T>(form, name);
+        }
+
+        /// <summary>
+        /// A file or directory under the test's own directory; a directory is created with the
+        /// given entries inside it (names ending in "/" are directories).
+        /// </summary>
+        private String Make(String name, params String[] entries)
+        {
+            String path = Path.Combine(dir, name);
+            if (name.EndsWith("/"))
+            {
+                Directory.CreateDirectory(path);
+            }
+            else
+            {
+                File.WriteAllText(path, "");
+            }
+            foreach (String entry in entries)
+            {
+                Make(name + entry);
+            }
+            return path.TrimEnd('/');
+        }
+
+        /// <summary>
+        /// Clicks Start and meets the windows that follow as a user would: every message box is
+        /// answered with the given answer and its caption kept in captions; the result window's
+        /// output and error boxes are read into result, then it is closed. Returns when the run,
+        /// if one started, is over.
+        /// </summary>
+        private void ClickStart(DialogResult answer)
+        {
+            captions = new List<String>();
+            result = null;
+            HashSet<Form> met = new HashSet<Form>();
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 20 };
+            timer.Tick += (sender, e) =>
+            {
+                foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f != form && f.Visible && met.Add(f)).ToArray())
+                {
+                    if (open is PopupForm)
+                    {
+                        result = new[] { "textBoxOutput", "textBoxOutputError" }.Select(box => Find<TextBox>(open, box).Text.TrimEnd()).ToArray();
+                        open.Close();
+                    }
+                    else
+                    {
+                        captions.Add(open.Text);
+                        open.DialogResult = answer;
+                    }
+                }
+            };
+            timer.Start();
+            Find<Button>("buttonStart").PerformClick();
+            bool running = !Find<GroupBox>("groupBoxOperation").Enabled;
+            if (running)
+            {
+                Assert.AreEqual("In progress...", Find<Button>("buttonStart").Text);
+            }
+            DateTime limit = DateTime.Now.AddSeconds(30);
+            while (running && result == null && DateTime.Now < limit)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+            timer.Dispose();
+            Assert.IsTrue(!running || result != null, "no result window");
+        }
+
+        private static String Lines(params String[] lines)
+        {
+            return String.Join(Environment.NewLine, lines);
         }
 
         private void Choose(String operation)
@@ -114,6 +200,87 @@ namespace ps3xportGUI.Tests
             Assert.IsFalse(StartEnabled, "copy-protected content without device ID");
             Type("textBoxDeviceID", "/id.bin");
             Assert.IsTrue(StartEnabled, "copy-protected content with device ID");
+        }
+
+        [Test]
+        public void StartRunsTheToolAndShowsWhatItPrinted()
+        {
+            String id = Make("device id.bin"), input = Make("backup file.dat");
+            Type("textBoxDeviceID", id);
+            Choose("radioButtonReadIndex");
+            Type("textBoxInputFile", input);
+            ClickStart(DialogResult.OK);
+            CollectionAssert.AreEqual(new[] { Lines("SetDeviceId \"" + id + "\"", "ReadIndex \"" + input + "\""), "" }, result);
+            Assert.AreEqual("Start", Find<Button>("buttonStart").Text);
+            Assert.IsTrue(Find<Button>("buttonStart").Enabled && Find<GroupBox>("groupBoxOperation").Enabled);
+
+            Type("textBoxInputFile", input + ".missing");
+            ClickStart(DialogResult.OK);
+            CollectionAssert.AreEqual(new[] { Lines("SetDeviceId \"" + id + "\""), Lines("ReadIndex: not found: \"" + input + ".missing\"") }, result);
+        }
+
+        [Test]
+        public void TheCommandLineQuotesEveryArgument()
+        {
+            String psid = Make("psid.bin"), keys = Make("keys.txt"), input = Make("in\\ file\\");
+            Type("textBoxPSID", psid);
+            Type("textBoxKeysFile", keys);
+            Choose("radioButtonDecryptArchive");
+            Type("textBoxInputFile", input);
+            Type("textBoxOutputFile", dir + "/say \"hi\\\"\\");
+            ClickStart(DialogResult.OK);
+            Assert.AreEqual(Lines("SetPSID \"" + psid + "\"", "SetKeysFile \"" + keys + "\"",
+                "Decrypt \"" + dir + "/in\\ file\\\\\" \"" + dir + "/say \\\"hi\\\\\\\"\\\\\""), result[0]);
+        }
+
+        [Test]
+        public void CreateBackupRefusesARootAndAsksBeforeReplacingADirectory()
+        {
+            Choose("radioButtonCreateBackup");
+            Type("textBoxOutputDir", "/");
+            ClickStart(DialogResult.OK);
+            CollectionAssert.AreEqual(new[] { "Error" }, captions);
+            Assert.IsNull(result);
+
+            String full = Make("full/", "file");
+            Type("textBoxOutputDir", full);
+            ClickStart(DialogResult.Yes);
+            CollectionAssert.AreEqual(new[] { "", "Error" }, captions);
+            Assert.IsTrue(Directory.Exists(full));
+            Assert.IsNull(result);
+
+            String empty = Make("empty/");
+            Type("textBoxOutputDir", empty);
+            ClickStart(DialogResult.No);
+            CollectionAssert.AreEqual(new[] { "" }, captions);
+            Assert.IsTrue(Directory.Exists(empty));
+            Assert.IsNull(result);
+
+            ClickStart(DialogResult.Yes);
+            Assert.IsFalse(Directory.Exists(empty));
+            Assert.AreEqual(Lines("CreateBackup \"" + empty + "\" - -"), result[0]);
+        }
+
+        [Test]
+        public void ATypedContentDirectoryHoldsOnlyDevHdd0AndDevFlash2()
+        {
+            Choose("radioButtonCreateBackup");
+            Type("textBoxOutputDir", Path.Combine(dir, "out"));
+            foreach (String invalid in new[] { Make("files/", "dev_hdd0/", "EBOOT.BIN"), Make("foreign/", "dev_hdd0/", "dev_usb000/") })
+            {
+                Type("textBoxContentDir", invalid);
+                ClickStart(DialogResult.OK);
+                CollectionAssert.AreEqual(new[] { "Error" }, captions, invalid);
+                Assert.AreEqual("", Find<TextBox>("textBoxContentDir").Text);
+                Assert.IsNull(result);
+            }
+
+            String empty = Make("empty/"), valid = Make("valid/", "dev_hdd0/", "dev_flash2/");
+            Type("textBoxContentDir", empty);
+            Type("textBoxDeviceID", Make("id"));
+            Type("textBoxCopyProtectedContentDir", valid);
+            ClickStart(DialogResult.OK);
+            StringAssert.EndsWith(Lines("CreateBackup \"" + dir + "/out\" \"" + empty + "\" \"" + valid + "\""), result[0]);
         }
     }
 }
