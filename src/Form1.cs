@@ -41,11 +41,12 @@ namespace ps3xportGUI
         }
 
         /// <summary>
-        /// Collapses every input row to height 0 until an operation is chosen. Also run again after
-        /// a language switch, which rebuilds the layout.
+        /// Collapses every input row to height 0 and disables Start until an operation is chosen.
+        /// Also run again after a language switch, which rebuilds the layout and Start.
         /// </summary>
         protected void initForm()
         {
+            buttonStart.Enabled = false;
             tableLayoutPanel2.RowStyles[0].Height = 0;
             tableLayoutPanel2.RowStyles[1].Height  = 0;
             tableLayoutPanel2.RowStyles[2].Height = 0;

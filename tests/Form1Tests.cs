@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -22,6 +23,7 @@ namespace ps3xportGUI.Tests
             "radioButtonDeleteBackupFile", "radioButtonDeleteBackupPath", "radioButtonDeleteCopyProtectedBackupFile" };
 
         private Form1 form;
+        private CultureInfo culture;
         private String dir;
         private List<String> captions;
         private String[] result;
@@ -31,6 +33,7 @@ namespace ps3xportGUI.Tests
         {
             dir = Path.Combine(Path.GetTempPath(), "ps3xportGUI test " + Guid.NewGuid());
             Directory.CreateDirectory(dir);
+            culture = Thread.CurrentThread.CurrentUICulture;
             form = new Form1();
             form.Show();
         }
@@ -39,6 +42,7 @@ namespace ps3xportGUI.Tests
         public void CloseWindow()
         {
             form.Dispose();
+            Thread.CurrentThread.CurrentUICulture = culture;
             Directory.Delete(dir, true);
         }
 
@@ -281,6 +285,29 @@ namespace ps3xportGUI.Tests
             Type("textBoxCopyProtectedContentDir", valid);
             ClickStart(DialogResult.OK);
             StringAssert.EndsWith(Lines("CreateBackup \"" + dir + "/out\" \"" + empty + "\" \"" + valid + "\""), result[0]);
+        }
+
+        [Test]
+        public void TheLanguageMenuRebuildsTheWindowInFrenchOrEnglish()
+        {
+            Choose("radioButtonReadIndex");
+            Type("textBoxInputFile", Make("input"));
+            ClickLanguage("frenchToolStripMenuItem");
+            Assert.AreEqual("Gestionnaire de sauvegardes de console", form.Text);
+            Assert.AreEqual("Opération", Find<GroupBox>("groupBoxOperation").Text);
+            Assert.AreEqual("Démarrer", Find<Button>("buttonStart").Text);
+            Assert.IsFalse(StartEnabled);
+            CollectionAssert.IsEmpty(ShownRows());
+
+            ClickLanguage("englishToolStripMenuItem");
+            Assert.AreEqual("Operation", Find<GroupBox>("groupBoxOperation").Text);
+            Assert.AreEqual("Start", Find<Button>("buttonStart").Text);
+        }
+
+        private void ClickLanguage(String item)
+        {
+            ToolStripMenuItem language = (ToolStripMenuItem)Find<MenuStrip>("menuStrip1").Items["languageToolStripMenuItem"];
+            language.DropDownItems[item].PerformClick();
         }
     }
 }
