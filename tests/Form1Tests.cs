@@ -79,12 +79,12 @@ namespace ps3xportGUI.Tests
         }
 
         /// <summary>
-        /// Clicks Start and meets the windows that follow as a user would: every message box is
-        /// answered with the given answer and its caption kept in captions; the result window's
-        /// output and error boxes are read into result, then it is closed. Returns when the run,
-        /// if one started, is over.
+        /// Clicks a button and meets the windows that follow as a user would: every message box or
+        /// folder dialog is answered with the given answer and its caption kept in captions; the
+        /// result window's output and error boxes are read into result, then it is closed. If a
+        /// run started, whileRunning is done once during it, and Click returns when it is over.
         /// </summary>
-        private void ClickStart(DialogResult answer)
+        private void Click(String button, DialogResult answer, Action whileRunning = null)
         {
             captions = new List<String>();
             result = null;
@@ -107,11 +107,15 @@ namespace ps3xportGUI.Tests
                 }
             };
             timer.Start();
-            Find<Button>("buttonStart").PerformClick();
+            Find<Button>(button).PerformClick();
             bool running = !Find<GroupBox>("groupBoxOperation").Enabled;
             if (running)
             {
                 Assert.AreEqual("In progress...", Find<Button>("buttonStart").Text);
+                if (whileRunning != null)
+                {
+                    whileRunning();
+                }
             }
             DateTime limit = DateTime.Now.AddSeconds(30);
             while (running && result == null && DateTime.Now < limit)
@@ -213,13 +217,13 @@ namespace ps3xportGUI.Tests
             Type("textBoxDeviceID", id);
             Choose("radioButtonReadIndex");
             Type("textBoxInputFile", input);
-            ClickStart(DialogResult.OK);
+            Click("buttonStart", DialogResult.OK);
             CollectionAssert.AreEqual(new[] { Lines("SetDeviceId \"" + id + "\"", "ReadIndex \"" + input + "\""), "" }, result);
             Assert.AreEqual("Start", Find<Button>("buttonStart").Text);
             Assert.IsTrue(Find<Button>("buttonStart").Enabled && Find<GroupBox>("groupBoxOperation").Enabled);
 
             Type("textBoxInputFile", input + ".missing");
-            ClickStart(DialogResult.OK);
+            Click("buttonStart", DialogResult.OK);
             CollectionAssert.AreEqual(new[] { Lines("SetDeviceId \"" + id + "\""), Lines("ReadIndex: not found: \"" + input + ".missing\"") }, result);
         }
 
@@ -232,7 +236,7 @@ namespace ps3xportGUI.Tests
             Choose("radioButtonDecryptArchive");
             Type("textBoxInputFile", input);
             Type("textBoxOutputFile", dir + "/say \"hi\\\"\\");
-            ClickStart(DialogResult.OK);
+            Click("buttonStart", DialogResult.OK);
             Assert.AreEqual(Lines("SetPSID \"" + psid + "\"", "SetKeysFile \"" + keys + "\"",
                 "Decrypt \"" + dir + "/in\\ file\\\\\" \"" + dir + "/say \\\"hi\\\\\\\"\\\\\""), result[0]);
         }
@@ -242,25 +246,25 @@ namespace ps3xportGUI.Tests
         {
             Choose("radioButtonCreateBackup");
             Type("textBoxOutputDir", "/");
-            ClickStart(DialogResult.OK);
+            Click("buttonStart", DialogResult.OK);
             CollectionAssert.AreEqual(new[] { "Error" }, captions);
             Assert.IsNull(result);
 
             String full = Make("full/", "file");
             Type("textBoxOutputDir", full);
-            ClickStart(DialogResult.Yes);
+            Click("buttonStart", DialogResult.Yes);
             CollectionAssert.AreEqual(new[] { "", "Error" }, captions);
             Assert.IsTrue(Directory.Exists(full));
             Assert.IsNull(result);
 
             String empty = Make("empty/");
             Type("textBoxOutputDir", empty);
-            ClickStart(DialogResult.No);
+            Click("buttonStart", DialogResult.No);
             CollectionAssert.AreEqual(new[] { "" }, captions);
             Assert.IsTrue(Directory.Exists(empty));
             Assert.IsNull(result);
 
-            ClickStart(DialogResult.Yes);
+            Click("buttonStart", DialogResult.Yes);
             Assert.IsFalse(Directory.Exists(empty));
             Assert.AreEqual(Lines("CreateBackup \"" + empty + "\" - -"), result[0]);
         }
@@ -273,7 +277,7 @@ namespace ps3xportGUI.Tests
             foreach (String invalid in new[] { Make("files/", "dev_hdd0/", "EBOOT.BIN"), Make("foreign/", "dev_hdd0/", "dev_usb000/") })
             {
                 Type("textBoxContentDir", invalid);
-                ClickStart(DialogResult.OK);
+                Click("buttonStart", DialogResult.OK);
                 CollectionAssert.AreEqual(new[] { "Error" }, captions, invalid);
                 Assert.AreEqual("", Find<TextBox>("textBoxContentDir").Text);
                 Assert.IsNull(result);
@@ -283,7 +287,7 @@ namespace ps3xportGUI.Tests
             Type("textBoxContentDir", empty);
             Type("textBoxDeviceID", Make("id"));
             Type("textBoxCopyProtectedContentDir", valid);
-            ClickStart(DialogResult.OK);
+            Click("buttonStart", DialogResult.OK);
             StringAssert.EndsWith(Lines("CreateBackup \"" + dir + "/out\" \"" + empty + "\" \"" + valid + "\""), result[0]);
         }
 
@@ -308,6 +312,54 @@ namespace ps3xportGUI.Tests
         {
             ToolStripMenuItem language = (ToolStripMenuItem)Find<MenuStrip>("menuStrip1").Items["languageToolStripMenuItem"];
             language.DropDownItems[item].PerformClick();
+        }
+
+        [Test]
+        public void BrowsingFillsAFolderUnlessItIsNotAValidContentDirectory()
+        {
+            String valid = Make("valid/", "dev_hdd0/"), invalid = Make("invalid/", "file");
+            Choose("radioButtonCreateBackup");
+            Browse("buttonOpen6", valid);
+            Assert.AreEqual(valid, Find<TextBox>("textBoxContentDir").Text);
+            CollectionAssert.DoesNotContain(captions, "Error");
+            Browse("buttonOpen6", invalid);
+            Assert.AreEqual(valid, Find<TextBox>("textBoxContentDir").Text);
+            Assert.AreEqual("Error", captions.Last());
+
+            Browse("buttonOpen5", dir);
+            CollectionAssert.DoesNotContain(captions, "Information");
+            Choose("radioButtonExtractWholeBackup");
+            Browse("buttonOpen5", valid);
+            Assert.AreEqual(valid, Find<TextBox>("textBoxOutputDir").Text);
+            Assert.AreEqual("Information", captions.Last());
+        }
+
+        [Test]
+        public void ClosingDuringARunAsksFirstAndNoKeepsTheWindowAndTheRun()
+        {
+            String cwd = Environment.CurrentDirectory;
+            File.WriteAllText(Path.Combine(dir, "ps3xport.exe"), "#!/bin/sh\nsleep 1\necho finished\n");
+            System.Diagnostics.Process.Start("chmod", "+x \"" + dir + "/ps3xport.exe\"").WaitForExit();
+            Choose("radioButtonDeleteCopyProtectedBackupFile");
+            Type("textBoxBackupDir", dir);
+            try
+            {
+                Environment.CurrentDirectory = dir;
+                Click("buttonStart", DialogResult.No, form.Close);
+            }
+            finally
+            {
+                Environment.CurrentDirectory = cwd;
+            }
+            CollectionAssert.AreEqual(new[] { "Warning" }, captions);
+            Assert.IsTrue(form.Visible);
+            Assert.AreEqual("finished", result[0]);
+        }
+
+        private void Browse(String button, String folder)
+        {
+            ((FolderBrowserDialog)typeof(Form1).GetField("folderBrowserDialog1", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form)).SelectedPath = folder;
+            Click(button, DialogResult.OK);
         }
     }
 }
