@@ -289,6 +289,11 @@ namespace ps3xportGUI.Tests
             Type("textBoxCopyProtectedContentDir", valid);
             Click("buttonStart", DialogResult.OK);
             StringAssert.EndsWith(Lines("CreateBackup \"" + dir + "/out\" \"" + empty + "\" \"" + valid + "\""), result[0]);
+
+            // A content directory that does not exist goes to the tool, which reports it.
+            Type("textBoxContentDir", dir + "/missing");
+            Click("buttonStart", DialogResult.OK);
+            Assert.AreEqual("CreateBackup: not found: \"" + dir + "/missing\"", result[1]);
         }
 
         [Test]
