@@ -91,9 +91,14 @@ namespace ps3xportGUI
         /// Enables Start only when the selected operation has every field it needs. Hidden fields
         /// keep their text but are not checked for other operations. With no operation selected,
         /// Start stays disabled.
+        /// While the tool runs, Start is left locked.
         /// </summary>
         private void checkRequirement()
         {
+            if (inProgress)
+            {
+                return;
+            }
 
             if (radioButtonCreateBackup.Checked && textBoxOutputDir.Text.Length > 0)
             {
@@ -990,6 +995,13 @@ namespace ps3xportGUI
             {
                 
             }
+            catch (Win32Exception err)
+            {
+                // The tool could not be started, so Exited never comes: the error goes to the
+                // result window and cmd_Exited returns the form to idle.
+                this.outputError = err.Message + "\n";
+                this.BeginInvoke(new EventHandler(cmd_Exited), p, EventArgs.Empty);
+            }
 
             
         }
@@ -1007,10 +1019,11 @@ namespace ps3xportGUI
             {
                 Application.DoEvents();
             }
+            pr.Dispose();
             ResourceManager res = new ResourceManager(typeof(Form1));
             inProgress = false;
             buttonStart.Text = res.GetString("buttonStart.Text");
-            this.buttonStart.Enabled = true;
+            checkRequirement();
             this.groupBoxOperation.Enabled = true;
 
             PopupForm pf = new PopupForm(this.output, this.outputError);
@@ -1123,12 +1136,18 @@ namespace ps3xportGUI
         /// Changing the UI culture does not relabel existing controls, so all controls are removed
         /// and rebuilt from the localized resources. This also empties every text box and clears
         /// the selected operation. Messages follow the new language because each ResourceManager
-        /// lookup uses the current UI culture.
+        /// lookup uses the current UI culture. The removed controls are disposed, which frees their
+        /// window handles.
         /// </summary>
         private void englishToolStripMenuItem_Click(object sender, EventArgs e)
         {
             System.Threading.Thread.CurrentThread.CurrentUICulture = new CultureInfo("en");
+            Control[] removed = Controls.Cast<Control>().ToArray();
             Controls.Clear();
+            foreach (Control control in removed)
+            {
+                control.Dispose();
+            }
 
             InitializeComponent();
             initForm();
@@ -1139,7 +1158,12 @@ namespace ps3xportGUI
 
             // Same rebuild as the English item, using the French resources.
             System.Threading.Thread.CurrentThread.CurrentUICulture = new CultureInfo("fr-FR");
+            Control[] removed = Controls.Cast<Control>().ToArray();
             Controls.Clear();
+            foreach (Control control in removed)
+            {
+                control.Dispose();
+            }
 
             InitializeComponent();
             initForm();

@@ -217,7 +217,8 @@ namespace ps3xportGUI.Tests
             Type("textBoxDeviceID", id);
             Choose("radioButtonReadIndex");
             Type("textBoxInputFile", input);
-            Click("buttonStart", DialogResult.OK);
+            // Typing while the tool runs leaves Start locked, so no second run can start.
+            Click("buttonStart", DialogResult.OK, () => { Type("textBoxPath", "a"); Assert.IsFalse(StartEnabled); });
             CollectionAssert.AreEqual(new[] { Lines("SetDeviceId \"" + id + "\"", "ReadIndex \"" + input + "\""), "" }, result);
             Assert.AreEqual("Start", Find<Button>("buttonStart").Text);
             Assert.IsTrue(Find<Button>("buttonStart").Enabled && Find<GroupBox>("groupBoxOperation").Enabled);
@@ -225,6 +226,21 @@ namespace ps3xportGUI.Tests
             Type("textBoxInputFile", input + ".missing");
             Click("buttonStart", DialogResult.OK);
             CollectionAssert.AreEqual(new[] { Lines("SetDeviceId \"" + id + "\""), Lines("ReadIndex: not found: \"" + input + ".missing\"") }, result);
+
+            // A tool that cannot be started is reported in the result window, and the form is idle again.
+            String cwd = Environment.CurrentDirectory;
+            try
+            {
+                Environment.CurrentDirectory = dir;
+                Click("buttonStart", DialogResult.OK);
+            }
+            finally
+            {
+                Environment.CurrentDirectory = cwd;
+            }
+            Assert.AreEqual("", result[0]);
+            Assert.IsNotEmpty(result[1]);
+            Assert.IsTrue(Find<Button>("buttonStart").Enabled && Find<GroupBox>("groupBoxOperation").Enabled);
         }
 
         [Test]
