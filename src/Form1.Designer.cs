@@ -127,14 +127,14 @@ namespace ps3xportGUI
             resources.ApplyResources(this.radioButtonAddFromBackupCopyProtected, "radioButtonAddFromBackupCopyProtected");
             this.radioButtonAddFromBackupCopyProtected.Name = "radioButtonAddFromBackupCopyProtected";
             this.radioButtonAddFromBackupCopyProtected.UseVisualStyleBackColor = true;
-            this.radioButtonAddFromBackupCopyProtected.CheckedChanged += new System.EventHandler(this.radioButton4_CheckedChanged);
+            this.radioButtonAddFromBackupCopyProtected.CheckedChanged += new System.EventHandler(this.radioButtonAddFromBackupCopyProtected_CheckedChanged);
             // 
             // radioButtonAddFromBackup
             // 
             resources.ApplyResources(this.radioButtonAddFromBackup, "radioButtonAddFromBackup");
             this.radioButtonAddFromBackup.Name = "radioButtonAddFromBackup";
             this.radioButtonAddFromBackup.UseVisualStyleBackColor = true;
-            this.radioButtonAddFromBackup.CheckedChanged += new System.EventHandler(this.radioButton8_CheckedChanged);
+            this.radioButtonAddFromBackup.CheckedChanged += new System.EventHandler(this.radioButtonAddFromBackup_CheckedChanged);
             // 
             // openFileDialog1
             // 
@@ -167,21 +167,21 @@ namespace ps3xportGUI
             resources.ApplyResources(this.buttonOpen1, "buttonOpen1");
             this.buttonOpen1.Name = "buttonOpen1";
             this.buttonOpen1.UseVisualStyleBackColor = true;
-            this.buttonOpen1.Click += new System.EventHandler(this.button1_Click);
+            this.buttonOpen1.Click += new System.EventHandler(this.buttonOpenDeviceID_Click);
             // 
             // buttonOpen2
             // 
             resources.ApplyResources(this.buttonOpen2, "buttonOpen2");
             this.buttonOpen2.Name = "buttonOpen2";
             this.buttonOpen2.UseVisualStyleBackColor = true;
-            this.buttonOpen2.Click += new System.EventHandler(this.button2_Click);
+            this.buttonOpen2.Click += new System.EventHandler(this.buttonOpenPSID_Click);
             // 
             // buttonOpen3
             // 
             resources.ApplyResources(this.buttonOpen3, "buttonOpen3");
             this.buttonOpen3.Name = "buttonOpen3";
             this.buttonOpen3.UseVisualStyleBackColor = true;
-            this.buttonOpen3.Click += new System.EventHandler(this.button3_Click);
+            this.buttonOpen3.Click += new System.EventHandler(this.buttonOpenKeysFile_Click);
             // 
             // textBoxKeysFile
             // 
@@ -251,7 +251,7 @@ namespace ps3xportGUI
             this.radioButtonDeleteCopyProtectedBackupFile.Name = "radioButtonDeleteCopyProtectedBackupFile";
             this.radioButtonDeleteCopyProtectedBackupFile.TabStop = true;
             this.radioButtonDeleteCopyProtectedBackupFile.UseVisualStyleBackColor = true;
-            this.radioButtonDeleteCopyProtectedBackupFile.CheckedChanged += new System.EventHandler(this.radioButton11_CheckedChanged);
+            this.radioButtonDeleteCopyProtectedBackupFile.CheckedChanged += new System.EventHandler(this.radioButtonDeleteCopyProtectedBackupFile_CheckedChanged);
             // 
             // radioButtonDeleteBackupPath
             // 
@@ -259,7 +259,7 @@ namespace ps3xportGUI
             this.radioButtonDeleteBackupPath.Name = "radioButtonDeleteBackupPath";
             this.radioButtonDeleteBackupPath.TabStop = true;
             this.radioButtonDeleteBackupPath.UseVisualStyleBackColor = true;
-            this.radioButtonDeleteBackupPath.CheckedChanged += new System.EventHandler(this.radioButton12_CheckedChanged);
+            this.radioButtonDeleteBackupPath.CheckedChanged += new System.EventHandler(this.radioButtonDeleteBackupPath_CheckedChanged);
             // 
             // radioButtonDeleteBackupFile
             // 
@@ -267,7 +267,7 @@ namespace ps3xportGUI
             this.radioButtonDeleteBackupFile.Name = "radioButtonDeleteBackupFile";
             this.radioButtonDeleteBackupFile.TabStop = true;
             this.radioButtonDeleteBackupFile.UseVisualStyleBackColor = true;
-            this.radioButtonDeleteBackupFile.CheckedChanged += new System.EventHandler(this.radioButton13_CheckedChanged);
+            this.radioButtonDeleteBackupFile.CheckedChanged += new System.EventHandler(this.radioButtonDeleteBackupFile_CheckedChanged);
             // 
             // groupBoxExtractExistingBackup
             // 
@@ -287,7 +287,7 @@ namespace ps3xportGUI
             this.radioButtonExtractPSID.Name = "radioButtonExtractPSID";
             this.radioButtonExtractPSID.TabStop = true;
             this.radioButtonExtractPSID.UseVisualStyleBackColor = true;
-            this.radioButtonExtractPSID.CheckedChanged += new System.EventHandler(this.radioButton9_CheckedChanged);
+            this.radioButtonExtractPSID.CheckedChanged += new System.EventHandler(this.radioButtonExtractPSID_CheckedChanged);
             // 
             // radioButtonExtractPath
             // 
@@ -295,7 +295,7 @@ namespace ps3xportGUI
             this.radioButtonExtractPath.Name = "radioButtonExtractPath";
             this.radioButtonExtractPath.TabStop = true;
             this.radioButtonExtractPath.UseVisualStyleBackColor = true;
-            this.radioButtonExtractPath.CheckedChanged += new System.EventHandler(this.radioButton7_CheckedChanged);
+            this.radioButtonExtractPath.CheckedChanged += new System.EventHandler(this.radioButtonExtractPath_CheckedChanged);
             // 
             // radioButtonExtractWholeBackup
             // 
@@ -303,7 +303,7 @@ namespace ps3xportGUI
             this.radioButtonExtractWholeBackup.Name = "radioButtonExtractWholeBackup";
             this.radioButtonExtractWholeBackup.TabStop = true;
             this.radioButtonExtractWholeBackup.UseVisualStyleBackColor = true;
-            this.radioButtonExtractWholeBackup.CheckedChanged += new System.EventHandler(this.radioButton2_CheckedChanged);
+            this.radioButtonExtractWholeBackup.CheckedChanged += new System.EventHandler(this.radioButtonExtractWholeBackup_CheckedChanged);
             // 
             // radioButtonExtractFile
             // 
@@ -311,7 +311,7 @@ namespace ps3xportGUI
             this.radioButtonExtractFile.Name = "radioButtonExtractFile";
             this.radioButtonExtractFile.TabStop = true;
             this.radioButtonExtractFile.UseVisualStyleBackColor = true;
-            this.radioButtonExtractFile.CheckedChanged += new System.EventHandler(this.radioButton3_CheckedChanged);
+            this.radioButtonExtractFile.CheckedChanged += new System.EventHandler(this.radioButtonExtractFile_CheckedChanged);
             // 
             // groupBoxReadBackupFile
             // 
@@ -329,21 +329,21 @@ namespace ps3xportGUI
             resources.ApplyResources(this.radioButtonDecryptArchive, "radioButtonDecryptArchive");
             this.radioButtonDecryptArchive.Name = "radioButtonDecryptArchive";
             this.radioButtonDecryptArchive.UseVisualStyleBackColor = true;
-            this.radioButtonDecryptArchive.CheckedChanged += new System.EventHandler(this.radioButton10_CheckedChanged);
+            this.radioButtonDecryptArchive.CheckedChanged += new System.EventHandler(this.radioButtonDecryptArchive_CheckedChanged);
             // 
             // radioButtonReadIndex
             // 
             resources.ApplyResources(this.radioButtonReadIndex, "radioButtonReadIndex");
             this.radioButtonReadIndex.Name = "radioButtonReadIndex";
             this.radioButtonReadIndex.UseVisualStyleBackColor = true;
-            this.radioButtonReadIndex.CheckedChanged += new System.EventHandler(this.radioButton5_CheckedChanged);
+            this.radioButtonReadIndex.CheckedChanged += new System.EventHandler(this.radioButtonReadIndex_CheckedChanged);
             // 
             // radioButtonReadData
             // 
             resources.ApplyResources(this.radioButtonReadData, "radioButtonReadData");
             this.radioButtonReadData.Name = "radioButtonReadData";
             this.radioButtonReadData.UseVisualStyleBackColor = true;
-            this.radioButtonReadData.CheckedChanged += new System.EventHandler(this.radioButton6_CheckedChanged);
+            this.radioButtonReadData.CheckedChanged += new System.EventHandler(this.radioButtonReadData_CheckedChanged);
             // 
             // groupBoxCreateBackup
             // 
@@ -357,7 +357,7 @@ namespace ps3xportGUI
             resources.ApplyResources(this.radioButtonCreateBackup, "radioButtonCreateBackup");
             this.radioButtonCreateBackup.Name = "radioButtonCreateBackup";
             this.radioButtonCreateBackup.UseVisualStyleBackColor = true;
-            this.radioButtonCreateBackup.CheckedChanged += new System.EventHandler(this.radioButton1_CheckedChanged);
+            this.radioButtonCreateBackup.CheckedChanged += new System.EventHandler(this.radioButtonCreateBackup_CheckedChanged);
             // 
             // openFileDialog2
             // 
@@ -393,7 +393,7 @@ namespace ps3xportGUI
             resources.ApplyResources(this.buttonOpen5, "buttonOpen5");
             this.buttonOpen5.Name = "buttonOpen5";
             this.buttonOpen5.UseVisualStyleBackColor = true;
-            this.buttonOpen5.Click += new System.EventHandler(this.button13_Click);
+            this.buttonOpen5.Click += new System.EventHandler(this.buttonOpenOutputDir_Click);
             // 
             // textBoxOutputDir
             // 
@@ -437,7 +437,7 @@ namespace ps3xportGUI
             resources.ApplyResources(this.button6, "button6");
             this.button6.Name = "button6";
             this.button6.UseVisualStyleBackColor = true;
-            this.button6.Click += new System.EventHandler(this.button6_Click_1);
+            this.button6.Click += new System.EventHandler(this.buttonOpenOutputFile_Click);
             // 
             // textBoxOutputFile
             // 
@@ -463,7 +463,7 @@ namespace ps3xportGUI
             resources.ApplyResources(this.buttonOpen8, "buttonOpen8");
             this.buttonOpen8.Name = "buttonOpen8";
             this.buttonOpen8.UseVisualStyleBackColor = true;
-            this.buttonOpen8.Click += new System.EventHandler(this.button4_Click);
+            this.buttonOpen8.Click += new System.EventHandler(this.buttonOpenInputFile_Click);
             // 
             // textBoxInputFile
             // 
@@ -489,7 +489,7 @@ namespace ps3xportGUI
             resources.ApplyResources(this.buttonOpen7, "buttonOpen7");
             this.buttonOpen7.Name = "buttonOpen7";
             this.buttonOpen7.UseVisualStyleBackColor = true;
-            this.buttonOpen7.Click += new System.EventHandler(this.button12_Click);
+            this.buttonOpen7.Click += new System.EventHandler(this.buttonOpenCopyProtectedContentDir_Click);
             // 
             // textBoxCopyProtectedContentDir
             // 
@@ -515,7 +515,7 @@ namespace ps3xportGUI
             resources.ApplyResources(this.buttonOpen6, "buttonOpen6");
             this.buttonOpen6.Name = "buttonOpen6";
             this.buttonOpen6.UseVisualStyleBackColor = true;
-            this.buttonOpen6.Click += new System.EventHandler(this.button11_Click);
+            this.buttonOpen6.Click += new System.EventHandler(this.buttonOpenContentDir_Click);
             // 
             // textBoxContentDir
             // 
@@ -541,7 +541,7 @@ namespace ps3xportGUI
             resources.ApplyResources(this.buttonOpen4, "buttonOpen4");
             this.buttonOpen4.Name = "buttonOpen4";
             this.buttonOpen4.UseVisualStyleBackColor = true;
-            this.buttonOpen4.Click += new System.EventHandler(this.button8_Click);
+            this.buttonOpen4.Click += new System.EventHandler(this.buttonOpenBackupDir_Click);
             // 
             // textBoxBackupDir
             // 
@@ -563,7 +563,7 @@ namespace ps3xportGUI
             resources.ApplyResources(this.buttonStart, "buttonStart");
             this.buttonStart.Name = "buttonStart";
             this.buttonStart.UseVisualStyleBackColor = true;
-            this.buttonStart.Click += new System.EventHandler(this.button5_Click);
+            this.buttonStart.Click += new System.EventHandler(this.buttonStart_Click);
             // 
             // openFileDialog4
             // 

@@ -167,7 +167,7 @@ namespace ps3xportGUI
             
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void buttonOpenDeviceID_Click(object sender, EventArgs e)
         {
             if (openFileDialog1.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
@@ -175,7 +175,7 @@ namespace ps3xportGUI
             }
         }
 
-        private void button2_Click(object sender, EventArgs e)
+        private void buttonOpenPSID_Click(object sender, EventArgs e)
         {
             if (openFileDialog2.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
@@ -183,7 +183,7 @@ namespace ps3xportGUI
             }
         }
 
-        private void button3_Click(object sender, EventArgs e)
+        private void buttonOpenKeysFile_Click(object sender, EventArgs e)
         {
             if (openFileDialog3.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
@@ -210,22 +210,22 @@ namespace ps3xportGUI
         /// separate group boxes, so they are not mutually exclusive on their own and are all
         /// unchecked by hand. Always paired with enableRadioButtonEvent.
         /// </summary>
-        public void disableRadioButton()
+        public void disableRadioButtonEvent()
         {
 
-            radioButtonCreateBackup.CheckedChanged -= radioButton1_CheckedChanged;
-            radioButtonExtractWholeBackup.CheckedChanged -= radioButton2_CheckedChanged;
-            radioButtonExtractFile.CheckedChanged -= radioButton3_CheckedChanged;
-            radioButtonAddFromBackupCopyProtected.CheckedChanged -= radioButton4_CheckedChanged;
-            radioButtonReadIndex.CheckedChanged -= radioButton5_CheckedChanged;
-            radioButtonReadData.CheckedChanged -= radioButton6_CheckedChanged;
-            radioButtonExtractPath.CheckedChanged -= radioButton7_CheckedChanged;
-            radioButtonAddFromBackup.CheckedChanged -= radioButton8_CheckedChanged;
-            radioButtonExtractPSID.CheckedChanged -= radioButton9_CheckedChanged;
-            radioButtonDecryptArchive.CheckedChanged -= radioButton10_CheckedChanged;
-            radioButtonDeleteCopyProtectedBackupFile.CheckedChanged -= radioButton11_CheckedChanged;
-            radioButtonDeleteBackupPath.CheckedChanged -= radioButton12_CheckedChanged;
-            radioButtonDeleteBackupFile.CheckedChanged -= radioButton13_CheckedChanged;
+            radioButtonCreateBackup.CheckedChanged -= radioButtonCreateBackup_CheckedChanged;
+            radioButtonExtractWholeBackup.CheckedChanged -= radioButtonExtractWholeBackup_CheckedChanged;
+            radioButtonExtractFile.CheckedChanged -= radioButtonExtractFile_CheckedChanged;
+            radioButtonAddFromBackupCopyProtected.CheckedChanged -= radioButtonAddFromBackupCopyProtected_CheckedChanged;
+            radioButtonReadIndex.CheckedChanged -= radioButtonReadIndex_CheckedChanged;
+            radioButtonReadData.CheckedChanged -= radioButtonReadData_CheckedChanged;
+            radioButtonExtractPath.CheckedChanged -= radioButtonExtractPath_CheckedChanged;
+            radioButtonAddFromBackup.CheckedChanged -= radioButtonAddFromBackup_CheckedChanged;
+            radioButtonExtractPSID.CheckedChanged -= radioButtonExtractPSID_CheckedChanged;
+            radioButtonDecryptArchive.CheckedChanged -= radioButtonDecryptArchive_CheckedChanged;
+            radioButtonDeleteCopyProtectedBackupFile.CheckedChanged -= radioButtonDeleteCopyProtectedBackupFile_CheckedChanged;
+            radioButtonDeleteBackupPath.CheckedChanged -= radioButtonDeleteBackupPath_CheckedChanged;
+            radioButtonDeleteBackupFile.CheckedChanged -= radioButtonDeleteBackupFile_CheckedChanged;
 
             // GetAll walks the whole control tree, so radio buttons nested inside the group boxes
             // are found too.
@@ -243,19 +243,19 @@ namespace ps3xportGUI
 
         public void enableRadioButtonEvent()
         {
-            radioButtonCreateBackup.CheckedChanged += radioButton1_CheckedChanged;
-            radioButtonExtractWholeBackup.CheckedChanged += radioButton2_CheckedChanged;
-            radioButtonExtractFile.CheckedChanged += radioButton3_CheckedChanged;
-            radioButtonAddFromBackupCopyProtected.CheckedChanged += radioButton4_CheckedChanged;
-            radioButtonReadIndex.CheckedChanged += radioButton5_CheckedChanged;
-            radioButtonReadData.CheckedChanged += radioButton6_CheckedChanged;
-            radioButtonExtractPath.CheckedChanged += radioButton7_CheckedChanged;
-            radioButtonAddFromBackup.CheckedChanged += radioButton8_CheckedChanged;
-            radioButtonExtractPSID.CheckedChanged += radioButton9_CheckedChanged;
-            radioButtonDecryptArchive.CheckedChanged += radioButton10_CheckedChanged;
-            radioButtonDeleteCopyProtectedBackupFile.CheckedChanged += radioButton11_CheckedChanged;
-            radioButtonDeleteBackupPath.CheckedChanged += radioButton12_CheckedChanged;
-            radioButtonDeleteBackupFile.CheckedChanged += radioButton13_CheckedChanged;
+            radioButtonCreateBackup.CheckedChanged += radioButtonCreateBackup_CheckedChanged;
+            radioButtonExtractWholeBackup.CheckedChanged += radioButtonExtractWholeBackup_CheckedChanged;
+            radioButtonExtractFile.CheckedChanged += radioButtonExtractFile_CheckedChanged;
+            radioButtonAddFromBackupCopyProtected.CheckedChanged += radioButtonAddFromBackupCopyProtected_CheckedChanged;
+            radioButtonReadIndex.CheckedChanged += radioButtonReadIndex_CheckedChanged;
+            radioButtonReadData.CheckedChanged += radioButtonReadData_CheckedChanged;
+            radioButtonExtractPath.CheckedChanged += radioButtonExtractPath_CheckedChanged;
+            radioButtonAddFromBackup.CheckedChanged += radioButtonAddFromBackup_CheckedChanged;
+            radioButtonExtractPSID.CheckedChanged += radioButtonExtractPSID_CheckedChanged;
+            radioButtonDecryptArchive.CheckedChanged += radioButtonDecryptArchive_CheckedChanged;
+            radioButtonDeleteCopyProtectedBackupFile.CheckedChanged += radioButtonDeleteCopyProtectedBackupFile_CheckedChanged;
+            radioButtonDeleteBackupPath.CheckedChanged += radioButtonDeleteBackupPath_CheckedChanged;
+            radioButtonDeleteBackupFile.CheckedChanged += radioButtonDeleteBackupFile_CheckedChanged;
 
         }
 
@@ -282,9 +282,9 @@ namespace ps3xportGUI
         /// because the previous operation may have hidden a different set. Create backup keeps rows
         /// 1 to 3: output directory, content directory and copy-protected content directory.
         /// </summary>
-        private void radioButton1_CheckedChanged(object sender, EventArgs e)
+        private void radioButtonCreateBackup_CheckedChanged(object sender, EventArgs e)
         {
-            disableRadioButton();
+            disableRadioButtonEvent();
 
             radioButtonCreateBackup.Checked = true;
 
@@ -306,10 +306,10 @@ namespace ps3xportGUI
         /// <summary>
         /// Add keeps rows 0 and 2: backup directory and content directory.
         /// </summary>
-        private void radioButton8_CheckedChanged(object sender, EventArgs e)
+        private void radioButtonAddFromBackup_CheckedChanged(object sender, EventArgs e)
         {
 
-            disableRadioButton();
+            disableRadioButtonEvent();
 
             radioButtonAddFromBackup.Checked = true;
 
@@ -334,9 +334,9 @@ namespace ps3xportGUI
         /// Add copy-protected keeps rows 0 and 3: backup directory and copy-protected content
         /// directory.
         /// </summary>
-        private void radioButton4_CheckedChanged(object sender, EventArgs e)
+        private void radioButtonAddFromBackupCopyProtected_CheckedChanged(object sender, EventArgs e)
         {
-            disableRadioButton();
+            disableRadioButtonEvent();
 
             radioButtonAddFromBackupCopyProtected.Checked = true;
 
@@ -358,9 +358,9 @@ namespace ps3xportGUI
         /// <summary>
         /// Read index keeps only row 4, the input file.
         /// </summary>
-        private void radioButton5_CheckedChanged(object sender, EventArgs e)
+        private void radioButtonReadIndex_CheckedChanged(object sender, EventArgs e)
         {
-            disableRadioButton();
+            disableRadioButtonEvent();
 
             radioButtonReadIndex.Checked = true;
 
@@ -384,10 +384,10 @@ namespace ps3xportGUI
         /// <summary>
         /// Read data keeps only row 4, the input file.
         /// </summary>
-        private void radioButton6_CheckedChanged(object sender, EventArgs e)
+        private void radioButtonReadData_CheckedChanged(object sender, EventArgs e)
         {
 
-            disableRadioButton();
+            disableRadioButtonEvent();
 
             radioButtonReadData.Checked = true;
 
@@ -411,11 +411,11 @@ namespace ps3xportGUI
         /// <summary>
         /// Keeps rows 0 and 1: backup directory and output directory.
         /// </summary>
-        private void radioButton2_CheckedChanged(object sender, EventArgs e)
+        private void radioButtonExtractWholeBackup_CheckedChanged(object sender, EventArgs e)
         {
             // Extract whole
 
-            disableRadioButton();
+            disableRadioButtonEvent();
 
 
             restoreRows();
@@ -441,11 +441,11 @@ namespace ps3xportGUI
         /// <summary>
         /// Keeps rows 0, 5 and 6: backup directory, output file and path.
         /// </summary>
-        private void radioButton3_CheckedChanged(object sender, EventArgs e)
+        private void radioButtonExtractFile_CheckedChanged(object sender, EventArgs e)
         {
             // Extract only one file
 
-            disableRadioButton();
+            disableRadioButtonEvent();
 
             radioButtonExtractFile.Checked = true;
 
@@ -466,11 +466,11 @@ namespace ps3xportGUI
         /// <summary>
         /// Keeps rows 0, 1 and 6: backup directory, output directory and path.
         /// </summary>
-        private void radioButton7_CheckedChanged(object sender, EventArgs e)
+        private void radioButtonExtractPath_CheckedChanged(object sender, EventArgs e)
         {
             // Extract specific folder
 
-            disableRadioButton();
+            disableRadioButtonEvent();
 
             restoreRows();
 
@@ -491,10 +491,10 @@ namespace ps3xportGUI
         /// <summary>
         /// Keeps rows 0 and 5: backup directory and output file.
         /// </summary>
-        private void radioButton9_CheckedChanged(object sender, EventArgs e)
+        private void radioButtonExtractPSID_CheckedChanged(object sender, EventArgs e)
         {
             // Extract PSID
-            disableRadioButton();
+            disableRadioButtonEvent();
 
             restoreRows();
 
@@ -516,10 +516,10 @@ namespace ps3xportGUI
         /// <summary>
         /// Keeps only row 0, the backup directory.
         /// </summary>
-        private void radioButton11_CheckedChanged(object sender, EventArgs e)
+        private void radioButtonDeleteCopyProtectedBackupFile_CheckedChanged(object sender, EventArgs e)
         {
             // Delete copyprotected item
-            disableRadioButton();
+            disableRadioButtonEvent();
 
             radioButtonDeleteCopyProtectedBackupFile.Checked = true;
 
@@ -542,10 +542,10 @@ namespace ps3xportGUI
         /// <summary>
         /// Keeps rows 4 and 5: input file and output file.
         /// </summary>
-        private void radioButton10_CheckedChanged(object sender, EventArgs e)
+        private void radioButtonDecryptArchive_CheckedChanged(object sender, EventArgs e)
         {
             // Decrypt whole archive
-            disableRadioButton();
+            disableRadioButtonEvent();
 
             radioButtonDecryptArchive.Checked = true;
 
@@ -569,10 +569,10 @@ namespace ps3xportGUI
         /// <summary>
         /// Keeps rows 0 and 6: backup directory and path.
         /// </summary>
-        private void radioButton13_CheckedChanged(object sender, EventArgs e)
+        private void radioButtonDeleteBackupFile_CheckedChanged(object sender, EventArgs e)
         {
             // Delete File
-            disableRadioButton();
+            disableRadioButtonEvent();
 
             radioButtonDeleteBackupFile.Checked = true;
 
@@ -595,10 +595,10 @@ namespace ps3xportGUI
         /// <summary>
         /// Keeps rows 0 and 6: backup directory and path.
         /// </summary>
-        private void radioButton12_CheckedChanged(object sender, EventArgs e)
+        private void radioButtonDeleteBackupPath_CheckedChanged(object sender, EventArgs e)
         {
             // Delete folder
-            disableRadioButton();
+            disableRadioButtonEvent();
 
             radioButtonDeleteBackupPath.Checked = true;
 
@@ -625,7 +625,7 @@ namespace ps3xportGUI
 
         }
 
-        private void button8_Click(object sender, EventArgs e)
+        private void buttonOpenBackupDir_Click(object sender, EventArgs e)
         {
             if (folderBrowserDialog1.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
@@ -665,7 +665,7 @@ namespace ps3xportGUI
             return true;
         }
 
-        private void button13_Click(object sender, EventArgs e)
+        private void buttonOpenOutputDir_Click(object sender, EventArgs e)
         {
             if (folderBrowserDialog1.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
@@ -682,7 +682,7 @@ namespace ps3xportGUI
         }
 
 
-        private void button11_Click(object sender, EventArgs e)
+        private void buttonOpenContentDir_Click(object sender, EventArgs e)
         {
             if (folderBrowserDialog1.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
@@ -702,7 +702,7 @@ namespace ps3xportGUI
             checkRequirement();
         }
 
-        private void button12_Click(object sender, EventArgs e)
+        private void buttonOpenCopyProtectedContentDir_Click(object sender, EventArgs e)
         {
             if (folderBrowserDialog1.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
@@ -767,7 +767,7 @@ namespace ps3xportGUI
         /// operation. For example, device ID C:\id.bin and Create backup to D:\out with no content
         /// directories give: SetDeviceId "C:\id.bin" CreateBackup "D:\out" - -
         /// </summary>
-        private void button5_Click(object sender, EventArgs e)
+        private void buttonStart_Click(object sender, EventArgs e)
         {
             // Output from the previous run is discarded, so the result window shows only this run.
             output = "";
@@ -1049,7 +1049,7 @@ namespace ps3xportGUI
             }
         }
 
-        private void button4_Click(object sender, EventArgs e)
+        private void buttonOpenInputFile_Click(object sender, EventArgs e)
         {
             if (openFileDialog4.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
@@ -1058,7 +1058,7 @@ namespace ps3xportGUI
             checkRequirement();
         }
 
-        private void button6_Click_1(object sender, EventArgs e)
+        private void buttonOpenOutputFile_Click(object sender, EventArgs e)
         {
            if( saveFileDialog1.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
