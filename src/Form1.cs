@@ -229,11 +229,8 @@ namespace ps3xportGUI
 
             // GetAll walks the whole control tree, so radio buttons nested inside the group boxes
             // are found too.
-            var c = GetAll(this, typeof(RadioButton));
-            RadioButton radio;
-            foreach (Control control in c)
+            foreach (RadioButton radio in GetAll(this, typeof(RadioButton)))
             {
-                radio = (RadioButton)control;
                 if (radio.Checked)
                 {
                  radio.Checked = false;
@@ -947,8 +944,7 @@ namespace ps3xportGUI
             // cmd_Exited updates and the result window it shows.
             pr.SynchronizingObject = this;
             pr.Exited += cmd_Exited;
-            ThreadStart ths = new ThreadStart(() => DoWork(pr)); ;
-            this.th = new Thread(ths);
+            this.th = new Thread(() => DoWork(pr));
 
          
             
